@@ -1,0 +1,18 @@
+using Autodesk.Revit.DB;
+
+namespace WelroVo.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers;
+
+public class DimensionAndTag
+{
+    public Dimension Dimension { get; set; }
+    public IndependentTag Tag { get; set; }
+
+    /// <summary>
+    /// Stores both references as given, so either may be null.
+    /// </summary>
+    public DimensionAndTag(Dimension dimension, IndependentTag tag)
+    {
+        Dimension = dimension;
+        Tag = tag;
+    }
+}

@@ -1,0 +1,8 @@
+namespace WelroVo.Common.ValueProviders.Interfaces {
+    public interface IValueSetter<T, TValue> {
+        /// <summary>
+        /// Returns a bool so callers can tell whether the value was written to the item.
+        /// </summary>
+        bool SetValue(T item, TValue value);
+    }
+}
