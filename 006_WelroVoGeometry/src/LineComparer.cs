@@ -14,9 +14,9 @@ namespace WelroVo.Geometry
         {
             try
             {
-                // Hash joins both end points' text in order, so a reversed line may hash
-                // differently from one Equals accepts.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+                // Hash combines both end points' text regardless of order, so a line and its
+                // reverse, which Equals accepts, hash alike.
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             }
             catch { }
 

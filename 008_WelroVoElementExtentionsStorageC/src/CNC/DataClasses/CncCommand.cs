@@ -1,0 +1,7 @@
+namespace WelroVo.ElementExtentions.StorageClasses.CNC.DataClasses
+{
+    public enum CncCommand
+    {
+        None
+    }
+}

@@ -1,0 +1,5 @@
+namespace WelroVo.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface ICutsPrecollector
+{
+}

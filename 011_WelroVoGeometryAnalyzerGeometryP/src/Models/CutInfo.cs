@@ -1,0 +1,5 @@
+namespace WelroVo.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}
