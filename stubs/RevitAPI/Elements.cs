@@ -21,6 +21,19 @@ namespace Autodesk.Revit.DB
         public Document Document { get; internal set; }
     }
 
+    public class FamilySymbol : Element
+    {
+    }
+
+    public enum StorageType
+    {
+        None,
+        Integer,
+        Double,
+        String,
+        ElementId
+    }
+
     public class Document
     {
         private readonly List<Element> _elements = new();
