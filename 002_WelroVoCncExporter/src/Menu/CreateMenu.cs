@@ -161,20 +161,20 @@ internal class CreateMenu
 
             if (exportType is ExportType.Truss or ExportType.TrussWall)
             {
-                Command commandSimpleLog = new(typeof(CommandTrussNumberOfScrews).FullName,
+                Command commandTrussScrews = new(typeof(CommandTrussNumberOfScrews).FullName,
                     Localization.GetString("CommandTrussNumberOfScrews"), executingAssemblyPath,
                     typeof(CommandTrussNumberOfScrews).FullName);
 
-                dropDownButton.Items.Add(commandSimpleLog);
+                dropDownButton.Items.Add(commandTrussScrews);
             }
 
             if (exportType is ExportType.Wall or ExportType.TrussWall)
             {
-                Command commandSimpleLog = new(typeof(CommandWallNumberOfScrews).FullName,
+                Command commandWallScrews = new(typeof(CommandWallNumberOfScrews).FullName,
                     Localization.GetString("CommandWallNumberOfScrews"), executingAssemblyPath,
                     typeof(CommandWallNumberOfScrews).FullName);
 
-                dropDownButton.Items.Add(commandSimpleLog);
+                dropDownButton.Items.Add(commandWallScrews);
             }
         }
 
