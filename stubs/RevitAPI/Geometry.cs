@@ -1,5 +1,6 @@
 // Stand-in for Revit's geometry types (see Elements.cs).
 using System;
+using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
 {
@@ -13,6 +14,7 @@ namespace Autodesk.Revit.DB
         }
 
         public static XYZ Zero { get; } = new(0, 0, 0);
+        public static XYZ BasisZ { get; } = new(0, 0, 1);
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
@@ -21,7 +23,13 @@ namespace Autodesk.Revit.DB
         public double DistanceTo(XYZ source) => (this - source).GetLength();
         public double GetLength() => Math.Sqrt(X * X + Y * Y + Z * Z);
 
+        public XYZ Normalize() => this * (1 / GetLength());
+        public double DotProduct(XYZ source) => X * source.X + Y * source.Y + Z * source.Z;
+        public XYZ CrossProduct(XYZ source) => new(Y * source.Z - Z * source.Y, Z * source.X - X * source.Z, X * source.Y - Y * source.X);
+
+        public static XYZ operator +(XYZ left, XYZ right) => new(left.X + right.X, left.Y + right.Y, left.Z + right.Z);
         public static XYZ operator -(XYZ left, XYZ right) => new(left.X - right.X, left.Y - right.Y, left.Z - right.Z);
+        public static XYZ operator *(XYZ left, double value) => new(left.X * value, left.Y * value, left.Z * value);
 
         public override string ToString() => FormattableString.Invariant($"({X:F9}, {Y:F9}, {Z:F9})");
     }
@@ -33,6 +41,7 @@ namespace Autodesk.Revit.DB
         protected Curve(XYZ start, XYZ end) => _endPoints = new[] { start, end };
 
         public XYZ GetEndPoint(int index) => _endPoints[index];
+        public Reference GetEndPointReference(int index) => new(_endPoints[index]);
     }
 
     public class Line : Curve
@@ -40,5 +49,34 @@ namespace Autodesk.Revit.DB
         private Line(XYZ start, XYZ end) : base(start, end) { }
 
         public static Line CreateBound(XYZ endpoint1, XYZ endpoint2) => new(endpoint1, endpoint2);
+    }
+
+    public class Reference
+    {
+        internal Reference(XYZ globalPoint) => GlobalPoint = globalPoint;
+
+        /// <summary>The point where the reference stands.</summary>
+        public XYZ GlobalPoint { get; }
+    }
+
+    public class ReferenceArray
+    {
+        private readonly List<Reference> _references = new();
+
+        public int Size => _references.Count;
+        public Reference this[int index] => _references[index];
+        public void Append(Reference reference) => _references.Add(reference);
+    }
+
+    public abstract class Location
+    {
+    }
+
+    public class LocationCurve : Location
+    {
+        /// <summary>Public in the stand-in only.</summary>
+        public LocationCurve(Curve curve) => Curve = curve;
+
+        public Curve Curve { get; }
     }
 }

@@ -1,7 +1,6 @@
 using Autodesk.Revit.DB;
 using WelroVo.ElementExtentions;
 using WelroVo.ElementUtils;
-using WelroVo.GeometryAnalyzer.BoundingBoxXYZ.Joints;
 using WelroVo.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using WelroVo.Revit.FramingDimensioning.DataAccess.Repositories;
 using Autodesk.Revit.UI;

@@ -1,0 +1,7 @@
+namespace WelroVo.Revit.FramingDimensioning.Common.Factories
+{
+    public interface IFactory<TResult, TKey>
+    {
+        TResult Create(TKey key);
+    }
+}
