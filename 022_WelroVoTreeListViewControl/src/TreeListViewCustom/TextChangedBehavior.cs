@@ -1,0 +1,6 @@
+namespace WelroVo.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace WelroVo.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem
+    {
+    }
+}
