@@ -1,0 +1,7 @@
+namespace WelroVo.Repository.Data.Factory.Interfaces
+{
+    public interface IFactory<TResult, TParam>
+    {
+        TResult Construct(TParam param);
+    }
+}

@@ -1,0 +1,8 @@
+namespace WelroVo.Common.Filtering.Model
+{
+    public enum FilterBooleanOperation
+    {
+        And,
+        Or
+    }
+}
