@@ -1,0 +1,10 @@
+namespace WelroVo.BimTreeCore.UI.TreeOrganizerViews
+{
+    public partial class ItemSelectionUserControl
+    {
+        public ItemSelectionUserControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

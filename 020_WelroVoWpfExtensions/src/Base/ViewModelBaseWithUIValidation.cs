@@ -1,0 +1,6 @@
+namespace WelroVo.Wpf.Extensions.Base
+{
+    public class ViewModelBaseWithUIValidation : ViewModelBase
+    {
+    }
+}
