@@ -3,6 +3,7 @@
 // UIControlledApplication, prints the ribbon that it built, runs one ribbon command when named, then calls
 // OnShutdown.  Usage: mono RevitHost.exe <manifest.addin> [command class]
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -35,7 +36,7 @@ namespace RevitHost
             var uiApplication = new UIControlledApplication();
 
             Console.WriteLine($"OnStartup: {application.OnStartup(uiApplication)}");
-            PushButton[] buttons = PrintRibbon(uiApplication);
+            List<PushButton> buttons = PrintRibbon(uiApplication);
             if (args.Length > 1)
             {
                 PushButton button = buttons.First(b => b.ClassName == args[1] || b.ClassName.EndsWith("." + args[1]));
@@ -50,8 +51,9 @@ namespace RevitHost
         }
 
         /// <summary>Prints each tab, panel and pulldown with its buttons; returns the buttons.</summary>
-        private static PushButton[] PrintRibbon(UIControlledApplication uiApplication)
+        private static List<PushButton> PrintRibbon(UIControlledApplication uiApplication)
         {
+            var buttons = new List<PushButton>();
             foreach (string tab in uiApplication.TabNames)
             {
                 Console.WriteLine($"Tab \"{tab}\"");
@@ -63,12 +65,12 @@ namespace RevitHost
                         Console.WriteLine($"    Pulldown \"{pulldown.ItemText}\"{Help(pulldown)}");
                         foreach (PushButton button in pulldown.Layout)
                             Console.WriteLine(button == null ? "      ----" : $"      \"{button.ItemText}\" {button.ClassName}{Help(button)}");
+                        buttons.AddRange(pulldown.GetItems());
                     }
                 }
             }
 
-            return uiApplication.TabNames.SelectMany(uiApplication.GetRibbonPanels).SelectMany(panel => panel.GetItems())
-                .OfType<PulldownButton>().SelectMany(pulldown => pulldown.GetItems()).ToArray();
+            return buttons;
         }
 
         private static string Help(RibbonItem item) =>
