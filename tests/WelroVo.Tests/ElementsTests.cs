@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using WelroVo.BimCore.Services.ElementProviders;
 using WelroVo.ElementExtentions.StorageClasses;
+using WelroVo.ElementExtentions.StorageClasses.CNC.DataClasses;
 using WelroVo.Geometry;
 using Xunit;
 
@@ -45,6 +47,19 @@ namespace WelroVo.Tests
             Assert.DoesNotContain(first, data.Items);
             Assert.Contains(second, data.Items);
             Assert.Equal(2, data.Items.Count);
+        }
+
+        [Fact]
+        public void CncCommandInfoTellsBoundViewsOfEachChangedProperty()
+        {
+            var info = new CncCommandInfo();
+            var changed = new List<string>();
+            info.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            info.CommandCode = "DIMPLE";
+            info.CommandLength = 40;
+
+            Assert.Equal(new[] { nameof(CncCommandInfo.CommandCode), nameof(CncCommandInfo.CommandLength) }, changed);
         }
     }
 }
