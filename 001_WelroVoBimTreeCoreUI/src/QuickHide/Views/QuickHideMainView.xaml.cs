@@ -26,8 +26,12 @@ namespace WelroVo.BimTreeCore.UI.QuickHide.Views
         {
             DataContext = bimModel;
             // Without a ParentView, the model is started here at once rather than waiting for
-            // Loaded.
-            if (bimModel.ParentView == null) ((QuickHideRepresenterModel) DataContext).ViewLoaded();
+            // Loaded, which then no longer starts it a second time.
+            if (bimModel.ParentView == null)
+            {
+                Loaded -= MainView_Loaded;
+                ((QuickHideRepresenterModel) DataContext).ViewLoaded();
+            }
         }
 
         private void MainView_Loaded(object sender, RoutedEventArgs e)
