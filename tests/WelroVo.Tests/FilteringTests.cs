@@ -62,11 +62,11 @@ namespace WelroVo.Tests
         }
 
         [Fact]
-        public void SetsWithoutConditionsPassEveryItem()
+        public void SetsWithoutConditionsOfTheirOwnAddNone()
         {
             var nullFilters = new RecursiveFilterSetModel { Filters = null, RecursiveSets = [new RecursiveFilterSetModel { Filters = [Condition("Name", ParameterFilterRule.Equal, "B1")] }] };
 
-            Assert.Equal("B1,B2,B3,C1", Kept(nullFilters));
+            Assert.Equal("B1", Kept(nullFilters));
             Assert.Equal("B1,B2,B3,C1", Kept(new RecursiveFilterSetModel { BooleanOperation = FilterBooleanOperation.Or }));
         }
 

@@ -32,9 +32,9 @@ namespace WelroVo.CommonControls.Filtering.Implementations.RecursiveFilter.Model
                 // BooleanOperation.
                 filterComposition = ((IFactory<ICompositionFilter<TElement>, FilterBooleanOperation>)new CompositionElementFilterFactory<TElement>()).Construct(model.BooleanOperation);
 
-                // model.Filters is not null-checked, unlike RecursiveSets below. A null Filters
-                // throws and falls through to the empty filter.
-                foreach (PersistedFilterWithBooleanOperation persistedFilter in model.Filters)
+                // Like a missing RecursiveSets below, a missing Filters list is a level with no
+                // conditions of its own.
+                foreach (PersistedFilterWithBooleanOperation persistedFilter in model.Filters ?? new())
                 {
                     appender = PersitedFilterWithBooleanOperationManager<TElement, TParameter>.ConvertToParameterValueFilter(availableFilters, persistedFilter);
                     // Rules that cannot be converted against availableFilters are skipped, so a
