@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using Builders = Ac.Mui.Localization;
+using Ac.Mui;
 
 namespace WelroVo.SplitExtentions.HelperClasses
 {
@@ -31,6 +31,6 @@ namespace WelroVo.SplitExtentions.HelperClasses
         /// Base keeps the key in DescriptionValue; the lookup reruns on every read, wrapped by
         /// prefix and postfix.
         /// </summary>
-        public override string Description => _prefix + Builders.GetString(DescriptionValue, _defaultValue) + _postfix;
+        public override string Description => _prefix + Localization.GetString(DescriptionValue, _defaultValue) + _postfix;
     }
 }

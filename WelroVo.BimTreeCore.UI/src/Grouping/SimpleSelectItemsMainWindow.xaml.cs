@@ -41,9 +41,9 @@ namespace WelroVo.BimTreeCore.UI.Grouping
             context.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
-            DialogResult = b;
+            DialogResult = result;
             ((ViewModelBase) DataContext).Close -= CloseView;
             Close();
         }

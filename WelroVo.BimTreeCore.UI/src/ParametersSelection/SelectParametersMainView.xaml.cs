@@ -35,10 +35,10 @@ namespace WelroVo.BimTreeCore.UI.ParametersSelection
             context.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
             // WPF allows DialogResult only on a window shown with ShowDialog.
-            DialogResult = b;
+            DialogResult = result;
             ((ViewModelBase)DataContext).Close -= CloseView;
             Close();
         }

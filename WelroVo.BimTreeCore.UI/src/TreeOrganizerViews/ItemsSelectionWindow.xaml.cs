@@ -44,10 +44,10 @@ namespace WelroVo.BimTreeCore.UI.TreeOrganizerViews
             viewModelBase.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
             // Valid only after ShowDialog.
-            DialogResult = b;
+            DialogResult = result;
             ((ViewModelBase) DataContext).Close -= CloseView;
             Close();
         }

@@ -43,10 +43,10 @@ namespace WelroVo.BimTreeCore.UI.TreeOrganizerViews
             viewModelBase.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
             // Throws unless the window was shown with ShowDialog.
-            DialogResult = b;
+            DialogResult = result;
             ((ViewModelBase) DataContext).Close -= CloseView;
             Close();
         }

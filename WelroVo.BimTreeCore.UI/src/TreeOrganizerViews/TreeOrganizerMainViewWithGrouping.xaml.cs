@@ -43,10 +43,10 @@ namespace WelroVo.BimTreeCore.UI.TreeOrganizerViews
             viewModelBase.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool result)
         {
             // Setting DialogResult begins closing, which raises Closing and checks CanClose again.
-            DialogResult = b;
+            DialogResult = result;
             ((ViewModelBase) DataContext).Close -= CloseView;
             Close();
         }

@@ -210,17 +210,17 @@ internal class CreateMenu
         {
             // Any failure while attaching help, including a failing help URL lookup, is swallowed
             // so the menu stays usable without contextual help.
-            Autodesk.Revit.UI.ContextualHelp contexHelp = new(Autodesk.Revit.UI.ContextualHelpType.Url, commandEHelp.GetHelpURL());
+            Autodesk.Revit.UI.ContextualHelp contextualHelp = new(Autodesk.Revit.UI.ContextualHelpType.Url, commandEHelp.GetHelpURL());
 
             // CreatedButton is read only after MenuCreator.Create, which this order relies on.
-            dropDownButton.CreatedButton.SetContextualHelp(contexHelp);
+            dropDownButton.CreatedButton.SetContextualHelp(contextualHelp);
 
             //Add help to pull down buttons items
             foreach (Autodesk.Revit.UI.PushButton pushButton in dropDownButton.CreatedButton.GetItems())
             {
                 // Every item shares the same help URL; GetItems is cast to PushButton, so a
                 // non-push item would throw and stop the loop.
-                pushButton.SetContextualHelp(contexHelp);
+                pushButton.SetContextualHelp(contextualHelp);
             }
         }
         catch

@@ -20,13 +20,13 @@ namespace WelroVo.Revit.FramingDimensioning.Common.Factories
 
         public Schema Create<T>(Guid id)
         {
-            var b = new SchemaBuilder(id);
-            b.SetReadAccessLevel(AccessLevel.Public);
-            b.SetWriteAccessLevel(AccessLevel.Public);
-            b.SetSchemaName(_name);
+            var builder = new SchemaBuilder(id);
+            builder.SetReadAccessLevel(AccessLevel.Public);
+            builder.SetWriteAccessLevel(AccessLevel.Public);
+            builder.SetSchemaName(_name);
             // Readers must look up this field as "name"; its keys are Guids and its values are T.
-            b.AddMapField("name", typeof(Guid),typeof(T));
-            return b.Finish();
+            builder.AddMapField("name", typeof(Guid),typeof(T));
+            return builder.Finish();
         }
     }
 }

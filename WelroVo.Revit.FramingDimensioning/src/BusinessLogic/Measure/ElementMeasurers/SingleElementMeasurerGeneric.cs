@@ -14,13 +14,13 @@ namespace WelroVo.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasure
     /// </summary>
     public class SingleElementMeasurerGeneric : IElementMeasurer<Element>
     {
-        private DocumentContainer _docH;
+        private DocumentContainer _documentContainer;
         private ElementMeasureRule _measurementRule;
         private DimensionTypesRepository _dimensionTypeProvider;
         private View _view;
-        public SingleElementMeasurerGeneric(DocumentContainer docH, ElementMeasureRule rule, DimensionTypesRepository dimensionTypeProvider, View view)
+        public SingleElementMeasurerGeneric(DocumentContainer documentContainer, ElementMeasureRule rule, DimensionTypesRepository dimensionTypeProvider, View view)
         {
-            _docH = docH;
+            _documentContainer = documentContainer;
             _measurementRule = rule;
             _dimensionTypeProvider = dimensionTypeProvider;
             _view = view;
@@ -35,23 +35,23 @@ namespace WelroVo.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasure
             IList<Dimension> dims = null;
             if (item != null)
             {
-                ElementMeasurerGeneric mer = null;
+                ElementMeasurerGeneric measurer;
                 // With no view given, the measurer is built without a view provider and falls back
                 // to its default view.
                 if (_view != null)
                 {
-                    mer = new ElementMeasurerGeneric(_docH.UiDoc,new WelroVo.Common.ValueProviders.Implementations.QuickProvider<View>(_view) );
+                    measurer = new ElementMeasurerGeneric(_documentContainer.UiDoc,new WelroVo.Common.ValueProviders.Implementations.QuickProvider<View>(_view) );
                 }
                 else
                 {
-                    mer = new ElementMeasurerGeneric(_docH.UiDoc);
+                    measurer = new ElementMeasurerGeneric(_documentContainer.UiDoc);
                 }
                 
                 
                 // The style is set before measuring so every dimension created uses the rule's
                 // dimension type.
-                mer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
-                dims = mer.MeasureElement(item, _measurementRule,_view);
+                measurer.Dimensioner.DimensionType = _dimensionTypeProvider.GetDimensionType(_measurementRule.DimensionType.Id);
+                dims = measurer.MeasureElement(item, _measurementRule,_view);
             }
 
             return dims;
