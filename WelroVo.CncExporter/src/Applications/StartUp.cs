@@ -24,10 +24,9 @@ public class StartUp : Autodesk.Revit.UI.IExternalApplication
 
 
         //Set language
-        string language = ConfigAppDomain.GetDesiredLanguage("en");
         // Language must be set before the menu is built, since every command label comes from
         // Localization.
-        Localization.Language = language;
+        Localization.Language = ConfigAppDomain.GetDesiredLanguage("en");
         // Set before Create so the menu runs its update check.
         Menu.CreateMenu.InitializedFromRevitStartUp = true;
 

@@ -30,7 +30,7 @@ namespace WelroVo.BimTreeCore.UI.QuickHide.Views
             if (bimModel.ParentView == null)
             {
                 Loaded -= MainView_Loaded;
-                ((QuickHideRepresenterModel) DataContext).ViewLoaded();
+                bimModel.ViewLoaded();
             }
         }
 
@@ -38,7 +38,7 @@ namespace WelroVo.BimTreeCore.UI.QuickHide.Views
         {
             // The page may load before SetModel. Because this handler runs once, ViewLoaded is
             // then left to SetModel.
-            if ((QuickHideRepresenterModel) DataContext != null)
+            if (DataContext != null)
                 ((QuickHideRepresenterModel) DataContext).ViewLoaded();
             Loaded -= MainView_Loaded;
         }
@@ -56,7 +56,7 @@ namespace WelroVo.BimTreeCore.UI.QuickHide.Views
             viewModelBase.CloseView(true);
         }
 
-        private void CloseView(bool b)
+        private void CloseView(bool result)
         {
             ((QuickHideRepresenterModel) DataContext).Close -= CloseView;
         }
@@ -72,8 +72,7 @@ namespace WelroVo.BimTreeCore.UI.QuickHide.Views
             data.InitialState.DockPosition = DockPosition.Floating;
             // The Revit rectangle is left, top, right, bottom, so the floating pane spans 600 by
             // 420 from (100, 100).
-            Rectangle rectangle = new Rectangle(100, 100, 700, 520);
-            data.InitialState.SetFloatingRectangle(rectangle);
+            data.InitialState.SetFloatingRectangle(new Rectangle(100, 100, 700, 520));
             // The pane stays hidden until it is shown explicitly.
             data.VisibleByDefault = false;
         }

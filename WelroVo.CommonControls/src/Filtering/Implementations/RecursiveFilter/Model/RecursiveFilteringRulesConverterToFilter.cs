@@ -7,7 +7,6 @@ namespace WelroVo.CommonControls.Filtering.Implementations.RecursiveFilter.Model
     using WelroVo.Common.Filtering.Model;
     using WelroVo.CommonControls.Filtering.Implementations.Persistance;
     using WelroVo.Repository.Data.Factory.Implementations;
-    using WelroVo.Repository.Data.Factory.Interfaces;
     using System;
     using System.Collections.Generic;
 
@@ -30,7 +29,7 @@ namespace WelroVo.CommonControls.Filtering.Implementations.RecursiveFilter.Model
                 // The passed-in filterComposition is always replaced here, so the value a caller
                 // supplies is never read. Each level gets its own composition built from its own
                 // BooleanOperation.
-                filterComposition = ((IFactory<ICompositionFilter<TElement>, FilterBooleanOperation>)new CompositionElementFilterFactory<TElement>()).Construct(model.BooleanOperation);
+                filterComposition = new CompositionElementFilterFactory<TElement>().Construct(model.BooleanOperation);
 
                 // Like a missing RecursiveSets below, a missing Filters list is a level with no
                 // conditions of its own.
